@@ -13,7 +13,7 @@ public static class StringExtensions
     /// Any exception from this load is raised during static initialization and surfaces as a
     /// TypeInitializationException on first use of the class.
     /// </summary>
-    private static Assembly XRHandAssembly = Assembly.Load(AssemblyName.GetAssemblyName("Unity.XR.Hands"));
+    private static Assembly XRHandAssembly = Assembly.Load(new AssemblyName("Unity.XR.Hands"));
     private static FieldInfo m_Pose_fieldInfo;
     private static Pose tempPose;
 }
