@@ -27,7 +27,7 @@ Console.WriteLine($"StringExtensions loaded {loaded}");
 var joints = new[]
 {
     IvJointPos.ZeroIdentity,
-    new IvJointPos(new Vector3(0f, 1f, 0f)),
+    new IvJointPos(Vector3.up),
     new IvJointPos(new Quaternion(0f, MathF.Sqrt(0.5f), 0f, MathF.Sqrt(0.5f))),
 };
 foreach (var joint in joints)

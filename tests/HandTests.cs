@@ -43,7 +43,7 @@ public class HandTests
         AssertNear(Vector3.right, joint.Right);
 
         joint.Rotation = new Quaternion(0f, MathF.Sqrt(0.5f), 0f, MathF.Sqrt(0.5f));
-        AssertNear(new Vector3(1f, 0f, 0f), joint.Forward);
+        AssertNear(Vector3.right, joint.Forward);
         AssertNear(Vector3.up, joint.Up);
         AssertNear(new Vector3(0f, 0f, -1f), joint.Right);
     }
